@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+using System.Security.AccessControl;
+using System.IO;
+
+namespace MimeMex.DO
+{
+    class FileCompare
+   {
+         public bool FileComparison(long file1, String file2)
+         {
+            long file1byte;
+            long file2byte;
+            FileStream fs2;
+
+            // Open the second file.
+            fs2 = new FileStream(file2, FileMode.Open);
+            
+            do
+            {
+                // Take the first value and read one byte from the second file.
+                file1byte = file1;
+                file2byte = fs2.ReadByte();
+            }
+            while ((file1byte == file2byte) && (file1byte != -1));
+
+             MessageBox.Show("File 1 " + file1byte.ToString() + " File 2 " + file2byte.ToString());  
+
+            // Close the files.
+            fs2.Close();
+
+            // Return the success of the comparison. "file1byte" is 
+            // equal to "file2byte" at this point only if the files are 
+            // the same.
+            return ((file1byte - file2byte) == 0);
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace MimeMex.DO
+{
+    using System.Runtime.InteropServices;
+
+    internal static class SafeNativeMethods
+    {
+        [DllImport("user32.dll", SetLastError = true)]
+        internal static extern int GetSystemMetrics(SystemMetric smIndex);
+    }
+}
