@@ -6,7 +6,6 @@ using System.Security;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using MimeMex.Properties;
-using Microsoft.Web.Management;
 using System.Drawing;
 using MimeMex.DO;
 using System.Security.Principal;
@@ -74,9 +73,9 @@ namespace MimeMex
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
 			this.btnBrowsedotnet = new System.Windows.Forms.Button();
 			this.tbBrowseDotNetPath = new System.Windows.Forms.TextBox();
-			((System.ComponentModel.ISupportInitializer)(this.pbJalnelin)).BeginInit();
-			((System.ComponentModel.ISupportInitializer)(this.pbJalnelinIntro2)).BeginInit();
-			((System.ComponentModel.ISupportInitializer)(this.pbJalnelin_2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pbJalnelin)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pbJalnelinIntro2)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.pbJalnelin_2)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// lblProgress
@@ -415,9 +414,9 @@ namespace MimeMex
 			this.Text = "Jalnelin/net Setup";
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Program_FormClosed);
 			this.Load += new System.EventHandler(this.CTNetSetupForm_Load);
-			((System.ComponentModel.ISupportInitializer)(this.pbJalnelin)).EndInit();
-			((System.ComponentModel.ISupportInitializer)(this.pbJalnelinIntro2)).EndInit();
-			((System.ComponentModel.ISupportInitializer)(this.pbJalnelin_2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pbJalnelin)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pbJalnelinIntro2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pbJalnelin_2)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 

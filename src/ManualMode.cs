@@ -29,8 +29,8 @@ namespace MimeMex { // Begin the MimeMex namespace
             System.Diagnostics.Trace.WriteLine("In JalnelinSetup.Form1 B4  new RegistrySettings 1");
 
             RegistrySettings Reg = new RegistrySettings();
-            // Every install path below is built from this value. If it comes back null,
-            // Path.Combine throws ArgumentNullException in the handlers.
+            // Every install path below is built from this value. It comes back "" when the
+            // key is missing, so the paths are then relative to the current folder.
             baseinstall = Reg.readfromRDB(Program.CTRegKey, "BaseInstallDir");
 
             System.Diagnostics.Trace.WriteLine("In JalnelinSetup.Form1 B4  new RegistrySettings 2");
@@ -49,6 +49,8 @@ namespace MimeMex { // Begin the MimeMex namespace
 
             //Autoscroll text display
             LogTextBox = ManualModeLogtextBox;
+            logListener.output = LogTextBox;
+            Trace.Listeners.Add(logListener);
 
             // Reading here means the fields are set even in handlers that never call ReadPath,
             // such as the firewall step.
@@ -64,6 +66,9 @@ namespace MimeMex { // Begin the MimeMex namespace
         } // End of the Constructor ManualMode
 
         public TextBox LogTextBox;
+
+        // Shows the steps' Trace lines in LogTextBox while this window is open.
+        private CTNetServerSetupForm.MyTraceListener logListener = new CTNetServerSetupForm.MyTraceListener();
 
         /// <summary>
         /// Handles the button install IIS click in manual mode.
@@ -231,6 +236,7 @@ namespace MimeMex { // Begin the MimeMex namespace
         private void btnInstallSQLExpress_Click(object sender, EventArgs e) {
             System.Diagnostics.Trace.WriteLine("In JalnelinSetup.btnFiles_Click B4  new SQLInstall");
             ProcessClass SQLInstall = new ProcessClass();
+            SQLInstall.RunProcessWithWait(CTTypes.sqltxtFilename, "");
             System.Diagnostics.Trace.WriteLine("In startsetup method process started Installer setup completed");
         }
 
@@ -310,6 +316,7 @@ namespace MimeMex { // Begin the MimeMex namespace
         /// <param name="sender">The object which raised the event.</param>
         /// <param name="e">Access to arguments pertaining to this event.</param>
         private void DebugMe_FormClosing(object sender, FormClosingEventArgs e) {
+            Trace.Listeners.Remove(logListener);
         }
 
         /// <summary>
@@ -334,6 +341,7 @@ namespace MimeMex { // Begin the MimeMex namespace
         /// <param name="sender">The object which raised the event.</param>
         /// <param name="e">Access to arguments pertaining to this event.</param>
         private void button_Close_Click(object sender, EventArgs e) {
+            Close();
 
         }
 

@@ -85,6 +85,8 @@ namespace MimeMex
 
         private void rbSQLCD_CheckedChanged(object sender, EventArgs e)
         {
+            btnBrowse.Enabled = rbSQLCD.Checked;
+            tbBrowse.Enabled = rbSQLCD.Checked;
         }
 
         private void rbSQLExpDL_CheckedChanged(object sender, EventArgs e)

@@ -4,7 +4,7 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-internal class ProcessClass
+internal partial class ProcessClass
 {
        public void RunProcess(string filename, string argument)
           {

@@ -4,51 +4,12 @@ using System.Windows.Forms;
 
 namespace MimeMex.DO
 {
-    class ProcessClass
+    partial class ProcessClass
     {
         Process proc;
 
         ProcessStartInfo start;
 
-        public void RunProcess(String Command, String Arguments)
-        {
-            
-
-            proc = new Process();
-
-            start = new ProcessStartInfo();
-
-            start.UseShellExecute = true;
-            start.WorkingDirectory = "c:\\";
-            start.FileName = Command;
-            start.Arguments = Arguments;
-            
-            start.WindowStyle = ProcessWindowStyle.Hidden;
-            proc.StartInfo = start;
-            proc.Start();
-        }
-
-        public void RunProcessNoWait(String Command, String Arguments)
-        {
-            proc = new Process();
-            start = new ProcessStartInfo();
-
-            
-            start.UseShellExecute = true;
-
-            start.WindowStyle = ProcessWindowStyle.Hidden;
-            start.WorkingDirectory = System.Environment.SystemDirectory;
-
-            start.UseShellExecute = true;
-            start.FileName = Command;
-            start.Arguments = Arguments;
-            proc.StartInfo = start;
-            proc.Start();
-            
-
-          
-        }
-        
         public void RunProcessWithWait(String Command, String Arguments)
         {
             proc = new Process();

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
  
      
-    class RegDLL
+    partial class RegDLL
         {
 
         private string dll;

@@ -3,25 +3,8 @@ namespace MimeMex.DO
 using Microsoft.Win32;
 
 
-    class RegistrySettings
+    partial class RegistrySettings
         {
-
-
-        public string readfromRDB(string Subkey, string keyname)
-            {
-            RegistryKey RDBKey = Registry.LocalMachine.OpenSubKey(Subkey);   // Open the key with false so read only. 
-             
-            // Check if key was found then read its value
-            if (RDBKey == null)
-                {return null;}
-            try
-                {
-                string value =(string) RDBKey.GetValue(keyname); 
-                return value;
-                }
-            finally
-                {RDBKey.Close();}
-            }
 
 
         public bool writeWordToRDB(string Subkey, string keyname, uint AValue)             // Write to registry.

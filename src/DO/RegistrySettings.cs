@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace MimeMex.DO
 {
-    class RegistrySettings
+    partial class RegistrySettings
     {
         public string GetKey(string pKey, string pSubKey)
         {

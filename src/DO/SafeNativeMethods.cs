@@ -2,6 +2,10 @@ namespace MimeMex.DO
 {
     using System.Runtime.InteropServices;
 
+    internal enum SystemMetric
+    {
+    }
+
     internal static class SafeNativeMethods
     {
         [DllImport("user32.dll", SetLastError = true)]
