@@ -426,6 +426,7 @@ namespace MimeMex.Tests
             Assert.Equal("CTNetAppPool", (string)AppHost().Element("system.applicationHost").Element("applicationPools").Element("add").Attribute("name"));
             WaitForTool("netsh.exe advfirewall firewall add rule name=HTTP dir=in action=allow protocol=TCP localport=8081");
             WaitForTool("appcmd.exe set config Default Web Site/CTWebScripts");
+            Assert.DoesNotContain(ToolLog(), line => line.Contains("/ACTION=Install"));
             Assert.Empty(Application.OpenForms.Cast<Form>());
         }
 
