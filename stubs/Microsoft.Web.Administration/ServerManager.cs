@@ -25,12 +25,9 @@ namespace Microsoft.Web.Administration
         {
             XDocument doc = File.Exists(file) ? XDocument.Load(file) : new XDocument(new XElement("configuration"));
             root = new ConfigurationElement(doc.Root);
-            ConfigurationElement sites = root.Child("system.applicationHost").Child("sites");
+            SiteCollection sites = Sites;
             if (!sites.Xml.HasElements)
-            {
-                Site site = new SiteCollection(sites.Xml).Add("Default Web Site");
-                site.Applications.Add("/", @"%SystemDrive%\inetpub\wwwroot");
-            }
+                sites.Add("Default Web Site").Applications.Add("/", @"%SystemDrive%\inetpub\wwwroot");
         }
 
         public SiteCollection Sites
