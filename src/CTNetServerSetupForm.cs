@@ -66,6 +66,7 @@ namespace MimeMex
         Stream strLocal;
         HttpWebRequest webRequest;
         HttpWebResponse webResponse;
+        SQLsetup sqlsetupobj;
         System.Windows.Forms.Timer IIStime = new System.Windows.Forms.Timer();
         System.Windows.Forms.Timer sqltime = new System.Windows.Forms.Timer();
 
@@ -364,7 +365,7 @@ namespace MimeMex
 
                 if (downloadSQLExp == true)
                 {
-                    SQLsetup sqlsetupobj = new SQLsetup(ManuallyStepInstall);
+                    sqlsetupobj = new SQLsetup(ManuallyStepInstall);
                     Trace.WriteLine("Download/Install SQLExpress");
                     Trace.WriteLine("Starting SQL download=" + CTTypes.sqltxtFilename);
                     sqlsetupobj.SQLDownload(ref progressBar_MSSQL);
@@ -451,12 +452,12 @@ namespace MimeMex
 
                     progressBar_CTNet.Value = PercentProgress;
 
-                    // Have to sleep for a bit sometimes to let the GUI process 
-                    // status line updates.
+                    // Let the GUI process its messages sometimes: status line
+                    // updates and the cancel button.
                     Sleepctr++;
                     if ((Sleepctr % 100) == 0)
                     {
-                        Thread.Sleep(1);
+                        Application.DoEvents();
                     }
 
 
@@ -596,6 +597,7 @@ namespace MimeMex
             // Cancel the SQL download/install
             Trace.WriteLine("SQL Install Cancelled by user.");
             DownloadCanceled = true;
+            if (sqlsetupobj != null) sqlsetupobj.DownloadCanceled = true;
         }
 
         private void CTNetSetupForm_Load(object sender, EventArgs e)

@@ -346,28 +346,66 @@ namespace MimeMex.Tests
             Assert.Empty(ToolLog());
         }
 
-        [Fact]
-        public void SqlCancelStopsTheSqlInstallAfterItsDownload()
+        // Clicks a button as a user does while a download runs: through the window's messages, posted
+        // when the download writes a Trace line that starts with the given text.
+        class ClickOnTrace : TraceListener
         {
-            string log = null;
+            readonly Form form;
+            readonly string button, text;
 
-            Open(form =>
+            public ClickOnTrace(Form form, string button, string text)
             {
-                if (form is LicenseForm)
-                    AcceptLicense(form);
-                else if (form is SQLInstallDialog)
-                    Click(form, "button_Proceed");
-                else if (form is CTNetServerSetupForm)
-                {
-                    Click(form, "SQLcancelbutton");
-                    Proceed(form, false, true, false);
-                    log = Text(form, "LogtextBox");
-                    form.Close();
-                }
-            });
+                this.form = form;
+                this.button = button;
+                this.text = text;
+            }
 
-            Assert.Contains("SQL Install Cancelled ..", log);
-            Assert.True(File.Exists(CTTypes.sqltxtFilename));
+            public override void Write(string message) { }
+
+            public override void WriteLine(string message)
+            {
+                if (message.StartsWith(text))
+                    form.BeginInvoke((Action)(() => Click(form, button)));
+            }
+        }
+
+        [Theory]
+        [InlineData(true, "SQLcancelbutton", "SQL Install Cancelled ..")]
+        [InlineData(false, "CTnetCancelbutton", "CTNet Install Cancelled by user.")]
+        public void ACancelClickedDuringTheDownloadStopsItAndStartsNoInstaller(bool sql, string cancel, string cancelled)
+        {
+            string served = sql ? SqlServed : Path.Combine(Served, "jalnelin.example/ctnet/WU/Win10/CTNetInstaller.exe");
+            byte[] file = File.ReadAllBytes(served);
+            // longer than 100 blocks of 4096 bytes, after which the download lets the window answer clicks
+            File.WriteAllBytes(served, file.Concat(new byte[1000 * 4096]).ToArray());
+            string log = null;
+            var click = new ClickOnTrace[1];
+            try
+            {
+                Open(form =>
+                {
+                    if (form is LicenseForm)
+                        AcceptLicense(form);
+                    else if (form is SQLInstallDialog)
+                        Click(form, "button_Proceed");
+                    else if (form is CTNetServerSetupForm)
+                    {
+                        click[0] = new ClickOnTrace(form, cancel, sql ? "Starting SQL Download.." : "File stream created for :");
+                        Trace.Listeners.Add(click[0]);
+                        Proceed(form, false, sql, !sql);
+                        log = Text(form, "LogtextBox");
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                Trace.Listeners.Remove(click[0]);
+                File.WriteAllBytes(served, file);
+            }
+
+            Assert.Contains(cancelled, log);
+            Assert.InRange(new FileInfo(sql ? CTTypes.sqltxtFilename : CTTypes.CTNettxtFilename).Length, 1, file.Length + 1000 * 4096 - 1);
             Assert.Empty(ToolLog());
         }
 

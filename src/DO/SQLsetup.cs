@@ -103,7 +103,7 @@ namespace MimeMex.DO
                         counter++;
                         if (counter % 100 == 0)  
                         {                           
-                            Thread.Sleep(1);  // give other threads a chance to do things
+                            Application.DoEvents();  // let the GUI process its messages, the cancel button among them
                             totalDownloadSizeKb = totalDownloadSize/1000; 
                             Trace.WriteLine("Bytes Downloaded = " + totalDownloadSizeKb.ToString() + "K");                            
                         }
