@@ -346,16 +346,14 @@ namespace MimeMex.Tests
             Assert.Empty(ToolLog());
         }
 
-        // Clicks a button as a user does while a download runs: through the window's messages, posted
-        // when the download writes a Trace line that starts with the given text.
+        // Clicks a button of the server setup window as a user does while a download runs: through the
+        // window's messages, posted when the download writes a Trace line that starts with the given text.
         class ClickOnTrace : TraceListener
         {
-            readonly Form form;
             readonly string button, text;
 
-            public ClickOnTrace(Form form, string button, string text)
+            public ClickOnTrace(string button, string text)
             {
-                this.form = form;
                 this.button = button;
                 this.text = text;
             }
@@ -365,7 +363,10 @@ namespace MimeMex.Tests
             public override void WriteLine(string message)
             {
                 if (message.StartsWith(text))
+                {
+                    Form form = Application.OpenForms.OfType<CTNetServerSetupForm>().Single();
                     form.BeginInvoke((Action)(() => Click(form, button)));
+                }
             }
         }
 
@@ -377,9 +378,11 @@ namespace MimeMex.Tests
             string served = sql ? SqlServed : Path.Combine(Served, "jalnelin.example/ctnet/WU/Win10/CTNetInstaller.exe");
             byte[] file = File.ReadAllBytes(served);
             // longer than 100 blocks of 4096 bytes, after which the download lets the window answer clicks
-            File.WriteAllBytes(served, file.Concat(new byte[1000 * 4096]).ToArray());
+            byte[] longer = file.Concat(new byte[1000 * 4096]).ToArray();
+            File.WriteAllBytes(served, longer);
             string log = null;
-            var click = new ClickOnTrace[1];
+            var click = new ClickOnTrace(cancel, sql ? "Starting SQL Download.." : "File stream created for :");
+            Trace.Listeners.Add(click);
             try
             {
                 Open(form =>
@@ -390,8 +393,6 @@ namespace MimeMex.Tests
                         Click(form, "button_Proceed");
                     else if (form is CTNetServerSetupForm)
                     {
-                        click[0] = new ClickOnTrace(form, cancel, sql ? "Starting SQL Download.." : "File stream created for :");
-                        Trace.Listeners.Add(click[0]);
                         Proceed(form, false, sql, !sql);
                         log = Text(form, "LogtextBox");
                         form.Close();
@@ -400,12 +401,12 @@ namespace MimeMex.Tests
             }
             finally
             {
-                Trace.Listeners.Remove(click[0]);
+                Trace.Listeners.Remove(click);
                 File.WriteAllBytes(served, file);
             }
 
             Assert.Contains(cancelled, log);
-            Assert.InRange(new FileInfo(sql ? CTTypes.sqltxtFilename : CTTypes.CTNettxtFilename).Length, 1, file.Length + 1000 * 4096 - 1);
+            Assert.InRange(new FileInfo(sql ? CTTypes.sqltxtFilename : CTTypes.CTNettxtFilename).Length, 1, longer.Length - 1);
             Assert.Empty(ToolLog());
         }
 
