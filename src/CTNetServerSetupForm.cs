@@ -447,7 +447,7 @@ namespace MimeMex
 
                     if (fileSize > 0)
                     {
-                        PercentProgress = Convert.ToInt32((downLoadedData * 100) / fileSize);
+                        PercentProgress = Convert.ToInt32(Math.Min((downLoadedData * 100) / fileSize, 100));
                     }
 
                     progressBar_CTNet.Value = PercentProgress;
@@ -464,6 +464,7 @@ namespace MimeMex
                 }
                 strLocal.Close();
                 strResponse.Close();
+                webResponse.Close();
             }
         }
 

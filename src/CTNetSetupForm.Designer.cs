@@ -349,7 +349,7 @@ namespace MimeMex
 			// openFileDialog1
 			// 
 			this.openFileDialog1.FileName = "openFileDialog1";
-			this.openFileDialog1.Filter = "exe files (*.exe)|*.exe|All files (*.*)|*.*\"; ";
+			this.openFileDialog1.Filter = "exe files (*.exe)|*.exe|All files (*.*)|*.*";
 			this.openFileDialog1.Title = "Select SQL Server Setup File";
 			// 
 			// btnBrowsedotnet

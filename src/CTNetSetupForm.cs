@@ -40,7 +40,7 @@ namespace MimeMex
                 // Could not create path- Disk full, incorrect name...
                 MessageBox.Show("Could not create path - Disk full, incorrect name... Details: " + ez.ToString());
                 Trace.WriteLine("Could not create path - Disk full, incorrect name... Details: " + ez.ToString() );
-
+                throw;
                 }
         }
         #endregion
@@ -268,8 +268,8 @@ namespace MimeMex
 
         private void btnBrowsedotnet_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
-            tbBrowseDotNetPath.Text = openFileDialog1.FileName;
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                tbBrowseDotNetPath.Text = openFileDialog1.FileName;
 
             }
     }

@@ -234,6 +234,7 @@ namespace MimeMex
 
          proc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
          proc.Start();
+         proc.Dispose();
 
          Trace.WriteLine("Registered Firewall settings");
      }

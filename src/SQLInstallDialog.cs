@@ -31,7 +31,9 @@ namespace MimeMex
         {
             Trace.WriteLine("Read registry for instances of sql");
 
-            RegistryKey sqlInstances = RegistryKeyForOS.GetBaseLocMachineRegKeyForOS(Environment.Is64BitOperatingSystem).OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL");
+            RegistryKey localMachine = RegistryKeyForOS.GetBaseLocMachineRegKeyForOS(Environment.Is64BitOperatingSystem);
+            RegistryKey sqlInstances = localMachine.OpenSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server\Instance Names\SQL");
+            localMachine.Close();
 
             if (sqlInstances == null)
             {
@@ -54,6 +56,7 @@ namespace MimeMex
                     lbInstances.SelectedIndex = index;
                 }
             }
+            sqlInstances.Close();
 
             rbSQLCD.Enabled = true;
             rbSQLExpDL.Enabled = true;
@@ -71,8 +74,8 @@ namespace MimeMex
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            openFileDialog1.ShowDialog();
-            tbBrowse.Text = openFileDialog1.FileName;
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+                tbBrowse.Text = openFileDialog1.FileName;
         }
 
         private void button_Proceed_Click(object sender, EventArgs e)

@@ -106,7 +106,10 @@ namespace MimeMex.Tests
             Assert.Equal(Path.Combine(InstallDir, @"Jalnelinnet Server\Client"), folders["/ExpressWeb Framework"]);
             Assert.Equal(Path.Combine(InstallDir, @"Jalnelinnet Server\WU"), folders["/WU"]);
             Assert.Equal("CTNetAppPool", (string)applications["/"].Attribute("applicationPool"));
-            Assert.Equal("CTNetAppPool", (string)appHost.Element("system.applicationHost").Element("sites").Element("applicationDefaults").Attribute("applicationPool"));
+            // the two applications get the pool each, and the server-wide default stays as it was
+            Assert.Equal("CTNetAppPool", (string)applications["/scripts"].Attribute("applicationPool"));
+            Assert.Equal("CTNetAppPool", (string)applications["/CTWebScripts"].Attribute("applicationPool"));
+            Assert.Null(appHost.Element("system.applicationHost").Element("sites").Element("applicationDefaults"));
         }
 
         [Fact]

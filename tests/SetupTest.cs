@@ -24,13 +24,6 @@ namespace MimeMex.Tests
         protected static readonly string AppHostFile = Environment.GetEnvironmentVariable("APPLICATIONHOST_CONFIG");
         protected static readonly string Served = Path.Combine(State, "www");
 
-        static SetupTest()
-        {
-            // The program leaves the first response of each download open, which a host's two
-            // connections bear within one run; the tests' many runs share one process.
-            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
-        }
-
         protected SetupTest()
         {
             // run from the program's own folder, as a double-click does

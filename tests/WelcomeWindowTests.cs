@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace MimeMex.Tests
@@ -28,6 +29,21 @@ namespace MimeMex.Tests
             Assert.Equal("Copyright © " + DateTime.Now.Year + ". All rights reserved.", year);
             Assert.Equal(@"c:\Captoolsnet", folder);
             Assert.True(art);
+        }
+
+        [Fact]
+        public void OnLoadALicenseKeyWithoutAnInstallFolderGivesTheIntroduction()
+        {
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Program.CTRegKey))
+                key.SetValue("UserSpecifiedBaseDataPath", Path.Combine(State, "JalnelinData"));
+
+            var said = Run(() => Start(), form =>
+            {
+                if (form is CTNetSetupForm)
+                    form.Close();
+            });
+
+            Assert.StartsWith("Jalnelin Setup: Copyright", said[0]);
         }
 
         [Fact]

@@ -7,19 +7,21 @@ namespace MimeMex.DO
 {
     class FileCompare
    {
-         public bool FileComparison(long file1, String file2)
+         public bool FileComparison(String file1, String file2)
          {
             long file1byte;
             long file2byte;
+            FileStream fs1;
             FileStream fs2;
 
-            // Open the second file.
-            fs2 = new FileStream(file2, FileMode.Open);
+            // Open the two files for reading.
+            fs1 = new FileStream(file1, FileMode.Open, FileAccess.Read);
+            fs2 = new FileStream(file2, FileMode.Open, FileAccess.Read);
             
             do
             {
-                // Take the first value and read one byte from the second file.
-                file1byte = file1;
+                // Read one byte from each file.
+                file1byte = fs1.ReadByte();
                 file2byte = fs2.ReadByte();
             }
             while ((file1byte == file2byte) && (file1byte != -1));
@@ -27,6 +29,7 @@ namespace MimeMex.DO
              MessageBox.Show("File 1 " + file1byte.ToString() + " File 2 " + file2byte.ToString());  
 
             // Close the files.
+            fs1.Close();
             fs2.Close();
 
             // Return the success of the comparison. "file1byte" is 

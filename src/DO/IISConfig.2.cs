@@ -108,10 +108,10 @@ namespace MimeMex.DO
 			{
 				Microsoft.Web.Administration.ServerManager serverManager = getManager();
 
-				serverManager.Sites["Default Web Site"].Applications.Add(path, physicalpath);
-				// This sets the server-wide default pool, so applications without their own pool
-				// use "CTNetAppPool". CreateAppPool should run first so the pool exists.
-				serverManager.ApplicationDefaults.ApplicationPoolName = "CTNetAppPool";
+				Microsoft.Web.Administration.Application app = serverManager.Sites["Default Web Site"].Applications.Add(path, physicalpath);
+				// The new application runs in "CTNetAppPool". CreateAppPool should run first so the
+				// pool exists.
+				app.ApplicationPoolName = "CTNetAppPool";
 				serverManager.CommitChanges();
 			}
 			catch(Exception ex) {
@@ -195,7 +195,7 @@ namespace MimeMex.DO
 				serverManager.CommitChanges();
 			}
 			catch (Exception ex) {
-				Trace.WriteLine("Failed in CreateAppPool with the following exception: \n{0}", ex.Message);
+				Trace.WriteLine(String.Format("Failed in CreateAppPool with the following exception: \n{0}", ex.Message));
 			}
 		}
 

@@ -16,6 +16,7 @@ internal partial class ProcessClass
 
                      proc.Start();
                      proc.WaitForExit();
+                     proc.Dispose();
                      }
                 catch  (Exception e)
                        {
@@ -34,6 +35,7 @@ internal partial class ProcessClass
             Process proc = new Process(){	StartInfo = { FileName = filename, Arguments = argument, WindowStyle = ProcessWindowStyle.Hidden } };
 
             proc.Start();
+            proc.Dispose();
 
             return;
             }

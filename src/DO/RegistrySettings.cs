@@ -15,7 +15,9 @@ namespace MimeMex.DO
             RootKey = Registry.LocalMachine.OpenSubKey(pKey); // Open Registry Key
             if (RootKey != null)
             {
-                return (RootKey.GetValue(pSubKey)).ToString();
+                object value = RootKey.GetValue(pSubKey);
+                RootKey.Close();
+                return value == null ? null : value.ToString();
             }
             else
             {
@@ -42,7 +44,9 @@ namespace MimeMex.DO
             
             if (Key != null)
             {
-                return (Key.GetValue(valuename)).ToString();
+                object value = Key.GetValue(valuename, "");
+                Key.Close();
+                return value.ToString();
             }
             else
             {

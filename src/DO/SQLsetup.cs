@@ -96,7 +96,7 @@ namespace MimeMex.DO
 
                     if (fileSize > 0)
                         {                            
-                        SqlPercentProgress = Convert.ToInt32(totalDownloadSize*100/fileSize);
+                        SqlPercentProgress = Convert.ToInt32(Math.Min(totalDownloadSize*100/fileSize, 100));
                         progressBar_MSSQL.Value = SqlPercentProgress;
                         }
 
@@ -115,6 +115,7 @@ namespace MimeMex.DO
         {
          if (SqlstrResponse != null) SqlstrResponse.Close();
          if (SqlstrLocal != null) SqlstrLocal.Close();
+         if (SqlwebResponse != null) SqlwebResponse.Close();
         }
         }
         }

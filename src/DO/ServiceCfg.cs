@@ -25,11 +25,13 @@ using System.ServiceProcess;
                        
                        
                         sc.Stop();                           // so new serivce file takes effect.
+                        sc.WaitForStatus(ServiceControllerStatus.Stopped, System.TimeSpan.FromSeconds(timeouttime));
                         sc.Start();
                          }
                          
-                    catch
+                    catch (System.Exception e)
                         {
+                        System.Diagnostics.Trace.WriteLine("Could not restart service " + servicename + " " + e.ToString());
                         }
                     }
     

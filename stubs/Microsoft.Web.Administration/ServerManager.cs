@@ -40,11 +40,6 @@ namespace Microsoft.Web.Administration
             get { return new ApplicationPoolCollection(root.Child("system.applicationHost").Child("applicationPools").Xml); }
         }
 
-        public ApplicationDefaults ApplicationDefaults
-        {
-            get { return new ApplicationDefaults(root.Child("system.applicationHost").Child("sites").Child("applicationDefaults").Xml); }
-        }
-
         public Configuration GetApplicationHostConfiguration()
         {
             return new Configuration(root.Xml);
@@ -225,18 +220,6 @@ namespace Microsoft.Web.Administration
         public void Add(string path, string physicalPath)
         {
             Add("virtualDirectory", new XAttribute("path", path), new XAttribute("physicalPath", physicalPath));
-        }
-    }
-
-    public class ApplicationDefaults : ConfigurationElement
-    {
-        internal ApplicationDefaults(XElement xml) : base(xml)
-        {
-        }
-
-        public string ApplicationPoolName
-        {
-            set { this["applicationPool"] = value; }
         }
     }
 
