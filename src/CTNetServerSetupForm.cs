@@ -100,9 +100,6 @@ namespace MimeMex
             // Display OS information.
             Label_OSversion.Text = this.getOSInfo() + " Build#" + sOSBuild;
 
-            StringBuilder sb = new StringBuilder("");
-            StringBuilder cpusb = new StringBuilder("");
-
             //Check for OS type: (32bit or 64bit)
             if (System.Environment.Is64BitOperatingSystem)
             {
@@ -131,7 +128,7 @@ namespace MimeMex
             MyTraceListener myTracer = new MyTraceListener();
             myTracer.output = LogtextBox;
             myTraceListener = myTracer;
-            Trace.Listeners.Add((TraceListener)myTracer);
+            Trace.Listeners.Add(myTracer);
 
         }
 

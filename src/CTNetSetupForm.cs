@@ -32,7 +32,7 @@ namespace MimeMex
             {
                if (!Directory.Exists(DataPath))
                {
-                   DirectoryInfo di = Directory.CreateDirectory(DataPath);
+                   Directory.CreateDirectory(DataPath);
                }
                }
                catch (Exception ez)

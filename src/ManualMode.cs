@@ -34,7 +34,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             baseinstall = Reg.readfromRDB(Program.CTRegKey, "BaseInstallDir");
 
             System.Diagnostics.Trace.WriteLine("In JalnelinSetup.Form1 B4  new RegistrySettings 2");
-            RegistrySettings Reg1 = new RegistrySettings();
             // Used unchanged as the folder that receives IUSR rights in step 7.
             userdata = Reg.readfromRDB(Program.CTRegKey, "UserSpecifiedBaseDataPath");
 

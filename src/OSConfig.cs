@@ -80,7 +80,7 @@ namespace MimeMex
 
           I.addApp();
 
-          Trace.WriteLine("Set IIS WebScripts Application Folder " + Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts").ToString());
+          Trace.WriteLine("Set IIS WebScripts Application Folder " + Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts"));
       }
       catch(Exception e)
       {
@@ -104,7 +104,7 @@ namespace MimeMex
           
           I.addVirDir();
 
-          Trace.WriteLine("Set IIS ExpressWeb Framework Virtual Directory " + Path.Combine(baseinstall, @"Jalnelinnet Server\Client").ToString());
+          Trace.WriteLine("Set IIS ExpressWeb Framework Virtual Directory " + Path.Combine(baseinstall, @"Jalnelinnet Server\Client"));
       }
       catch(Exception e)
       {
@@ -125,7 +125,7 @@ namespace MimeMex
           I.PhysicalPath = Path.Combine(baseinstall, @"Jalnelinnet Server\WU");
           I.addVirDir();
 
-          Trace.WriteLine("Set IIS WU Virtual Directory " + Path.Combine(baseinstall, @"Jalnelinnet Server\WU").ToString());
+          Trace.WriteLine("Set IIS WU Virtual Directory " + Path.Combine(baseinstall, @"Jalnelinnet Server\WU"));
       }
       catch (Exception e)
       {
@@ -202,7 +202,7 @@ namespace MimeMex
 
             DS2.AddDirectorySecurity();
 
-            Trace.WriteLine("Set Folder Permissions for " + Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts\CTScripts").ToString());
+            Trace.WriteLine("Set Folder Permissions for " + Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts\CTScripts"));
             
             DirSecurity DS3 = new DirSecurity();
             DS3.FolderName = Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts\CTReports");
@@ -210,7 +210,7 @@ namespace MimeMex
 
             DS3.AddDirectorySecurity();
 
-            Trace.WriteLine("Set Folder Permissions for " + Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts\CTReports").ToString());
+            Trace.WriteLine("Set Folder Permissions for " + Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts\CTReports"));
          }
 
          #endregion
@@ -293,12 +293,12 @@ namespace MimeMex
          ProcessClass P = new ProcessClass();
          P.RunProcessNoWait(Path.Combine(baseinstall, @"Jalnelinnet Server\CTServer.exe"), "/install /silent");
 
-         Trace.WriteLine("Registered CTServer as a Windows Service " + Path.Combine(baseinstall, @"Jalnelinnet Server\CTServer.exe").ToString());
+         Trace.WriteLine("Registered CTServer as a Windows Service " + Path.Combine(baseinstall, @"Jalnelinnet Server\CTServer.exe"));
 
          ProcessClass P1 = new ProcessClass();
          P1.RunProcessNoWait(Path.Combine(baseinstall, @"Jalnelinnet Server\CTTasker.exe"), "/install /silent");
 
-         Trace.WriteLine("Registered CTTasker as a Windows Service " + Path.Combine(baseinstall, @"Jalnelinnet Server\CTTasker.exe").ToString());
+         Trace.WriteLine("Registered CTTasker as a Windows Service " + Path.Combine(baseinstall, @"Jalnelinnet Server\CTTasker.exe"));
          }
 
      #endregion

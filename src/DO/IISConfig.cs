@@ -143,10 +143,10 @@ namespace MimeMex.DO
 		{
 			// One semicolon-separated string of 35 features. The 35 in the progress formula must
 			// match this count.
-			string[] driversComponents = { "IIS-WebServerRole;IIS-WebServer;IIS-CommonHttpFeatures;IIS-StaticContent;IIS-DefaultDocument;IIS-DirectoryBrowsing;IIS-HttpErrors;IIS-HttpRedirect;IIS-ApplicationDevelopment;IIS-ASPNET;IIS-NetFxExtensibility;IIS-ISAPIExtensions;IIS-ISAPIFilter;IIS-ServerSideIncludes;IIS-HealthAndDiagnostics;IIS-HttpLogging;IIS-RequestMonitor;IIS-HttpTracing;IIS-Security;IIS-BasicAuthentication;IIS-WindowsAuthentication;IIS-IPSecurity;IIS-URLAuthorization;IIS-RequestFiltering;IIS-Performance;IIS-HttpCompressionStatic;IIS-HttpCompressionDynamic;IIS-WebServerManagementTools;IIS-ManagementConsole;IIS-ManagementScriptingTools;IIS-ManagementService;WAS-WindowsActivationService;WAS-ProcessModel;WAS-NetFxEnvironment;WAS-ConfigurationAPI;"};
+			string[] iisFeatures = { "IIS-WebServerRole;IIS-WebServer;IIS-CommonHttpFeatures;IIS-StaticContent;IIS-DefaultDocument;IIS-DirectoryBrowsing;IIS-HttpErrors;IIS-HttpRedirect;IIS-ApplicationDevelopment;IIS-ASPNET;IIS-NetFxExtensibility;IIS-ISAPIExtensions;IIS-ISAPIFilter;IIS-ServerSideIncludes;IIS-HealthAndDiagnostics;IIS-HttpLogging;IIS-RequestMonitor;IIS-HttpTracing;IIS-Security;IIS-BasicAuthentication;IIS-WindowsAuthentication;IIS-IPSecurity;IIS-URLAuthorization;IIS-RequestFiltering;IIS-Performance;IIS-HttpCompressionStatic;IIS-HttpCompressionDynamic;IIS-WebServerManagementTools;IIS-ManagementConsole;IIS-ManagementScriptingTools;IIS-ManagementService;WAS-WindowsActivationService;WAS-ProcessModel;WAS-NetFxEnvironment;WAS-ConfigurationAPI;"};
 
 			ProcessClass ipc = new ProcessClass();
-			string str = driversComponents[0];
+			string str = iisFeatures[0];
 			int count = 0;
 			while (true)
 			{
@@ -165,12 +165,8 @@ namespace MimeMex.DO
 					ipc.RunProcess("dism.exe", "/online /enable-feature /featurename:"+feature);
 					count = count + 1;
 
-					// Integer division happens before the multiply by 1.0, so progress moves in
-					// whole steps. For example, count 1 gives 100/35 = 2, count 17 gives 1700/35 =
-					// 48, and count 35 gives exactly 100.
-					int diskFree = (int)Math.Truncate((count * 100 / 35 * 1.0));
-					string frstr = diskFree.ToString();
-					Trace.WriteLine(feature+" "+String.Format("{0:###000}", frstr)+"%\n");
+					int percent = count * 100 / 35;
+					Trace.WriteLine(feature+" "+percent+"%\n");
 
 					Thread.Sleep(1500);
 				}

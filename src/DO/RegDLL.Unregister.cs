@@ -8,7 +8,7 @@ namespace MimeMex.DO
 
         public bool unregisterDll()
         {
-            var regDll = Assembly.UnsafeLoadFrom(this.Dll);
+            Assembly.UnsafeLoadFrom(this.Dll);
             return true;
         }
     }
