@@ -16,10 +16,6 @@ namespace MimeMex {
         /// </summary>
         public bool Approved;
 
-        /// <summary>
-        /// Throws FileNotFoundException if CTNlicense.txt is not in the application folder, so the
-        /// form cannot be created without that file.
-        /// </summary>
         public LicenseForm() {
 
             InitializeComponent();
@@ -29,8 +25,6 @@ namespace MimeMex {
 
             //Add ButtonEvent Handlers;
             AcceptButton = Proceedbutton;
-            // Clicking Proceed closes the dialog with OK. Its Click handler still runs first, so
-            // Approved is already set when ShowDialog returns.
             AcceptButton.DialogResult = DialogResult.OK;
 
             CancelButton = NotProceedlbutton;
@@ -57,14 +51,11 @@ namespace MimeMex {
         /// <param name="sender">The object that raised the event.</param>
         /// <param name="e">Access to arguments pertaining to this event.</param>
         private void AcceptcheckBox_CheckedChanged(object sender, EventArgs e) {
-            // Proceed starts disabled, so OK can only be reached after the box has been ticked.
             Proceedbutton.Enabled = AcceptcheckBox.Checked;
 
         }
 
         private void Proceedbutton_Click(object sender, EventArgs e) {
-            // This is the only place Approved becomes true. Cancel or closing the window leaves it
-            // false.
             Approved = true;
 
         }

@@ -16,10 +16,6 @@ namespace MimeMex { // Begin the MimeMex namespace
 
         //variable declarations
         private string baseinstall;
-        /// <summary>
-        /// Both paths come from the registry through ReadPath, and most handlers read them again
-        /// before use.
-        /// </summary>
         private string userdata;
 
         /// <summary>
@@ -29,12 +25,9 @@ namespace MimeMex { // Begin the MimeMex namespace
             System.Diagnostics.Trace.WriteLine("In JalnelinSetup.Form1 B4  new RegistrySettings 1");
 
             RegistrySettings Reg = new RegistrySettings();
-            // Every install path below is built from this value. It comes back "" when the
-            // key is missing, so the paths are then relative to the current folder.
             baseinstall = Reg.readfromRDB(Program.CTRegKey, "BaseInstallDir");
 
             System.Diagnostics.Trace.WriteLine("In JalnelinSetup.Form1 B4  new RegistrySettings 2");
-            // Used unchanged as the folder that receives IUSR rights in step 7.
             userdata = Reg.readfromRDB(Program.CTRegKey, "UserSpecifiedBaseDataPath");
 
         } //Close ReadPath routine
@@ -51,8 +44,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             logListener.output = LogTextBox;
             Trace.Listeners.Add(logListener);
 
-            // Reading here means the fields are set even in handlers that never call ReadPath,
-            // such as the firewall step.
             ReadPath();
 
             //Add ButtonEvent Handlers;
@@ -75,8 +66,6 @@ namespace MimeMex { // Begin the MimeMex namespace
         /// <param name="sender">The object which raised the event.</param>
         /// <param name="e">Access to arguments pertaining to this event.</param>
         private void btnInstallIIS_Click(object sender, EventArgs e) {
-            // Only this step catches its errors and shows them. An exception in the other handlers
-            // is not caught here.
             try {
                 IISConfig app = new IISConfig();
                 app.installIIS();
@@ -95,8 +84,6 @@ namespace MimeMex { // Begin the MimeMex namespace
 
             // Create a /scripts application
             IISConfig app = new IISConfig();
-            // This is the fixed default web root, not a path under baseinstall. The handler
-            // mapping and httpsrvr.dll path in step 9 expect this same folder.
             app.Path = "/scripts";
             app.PhysicalPath = @"c:\inetpub\wwwroot\scripts";
             app.addApp();
@@ -104,7 +91,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             // Create a /CTWebScripts application
             IISConfig app1 = new IISConfig();
             app1.Path = "/CTWebScripts";
-            // Read again so the paths follow the registry values written by the install in step 3.
             ReadPath();
             app1.PhysicalPath = Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts");
             app1.addApp();
@@ -112,8 +98,6 @@ namespace MimeMex { // Begin the MimeMex namespace
 
             // Create a ExpressWeb Framework Virtual Directory
             IISConfig app2 = new IISConfig();
-            // These two are virtual directories made with addVirDir, not applications. The name
-            // contains a space.
             app2.VirDir = "/ExpressWeb Framework";
             app2.PhysicalPath = Path.Combine(baseinstall, @"Jalnelinnet Server\Client");
             app2.addVirDir();
@@ -136,8 +120,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             // Register midas.dll
             ReadPath();
             RegDLL app = new RegDLL();
-            // Joined with a literal backslash rather than Path.Combine, unlike the other paths in
-            // this form.
             app.Dll = baseinstall + @"\midas.dll";
             app.registerDll();
             System.Diagnostics.Trace.WriteLine("Registered midas.dll");
@@ -147,8 +129,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             cmdserver_CTServerSvc.StartInfo.FileName = Path.Combine(baseinstall, @"Jalnelinnet Server\CTServerSvc.exe");
             cmdserver_CTServerSvc.StartInfo.Arguments = "/install";
             cmdserver_CTServerSvc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-            // Start returns without waiting, so both service installs can run at once and neither
-            // exit code is read. The Trace line is written as soon as the process starts.
             cmdserver_CTServerSvc.Start();
             System.Diagnostics.Trace.WriteLine("Registered CTServerSvc as a Windows Service " + Path.Combine(baseinstall, @"Jalnelinnet Server\CTServerSvc.exe"));
 
@@ -185,7 +165,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             dirsec.User = "IUSR";
             // IUSR is the built-in anonymous account that IIS serves requests under.
             dirsec.AddDirectorySecurity();
-            // The text appended here only appears in the log. The rights go to userdata itself.
             System.Diagnostics.Trace.WriteLine("Set Folder Permissions for " + userdata + "Jalnelin Net");
             //Set WebScripts\CTScripts folder
             DirSecurity dirsec1 = new DirSecurity();
@@ -211,7 +190,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             // Set Firewall for url-format
             Process cmdNetSh = new Process();
             cmdNetSh.StartInfo.FileName = @"C:\Windows\System32\netsh.exe";
-            // Opens inbound TCP 80. Running this step again adds another rule with the same name.
             cmdNetSh.StartInfo.Arguments = "advfirewall firewall add rule name=" + '"' + "HTTP" + '"' + " dir=in action=allow protocol=TCP localport=80";
             cmdNetSh.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             cmdNetSh.Start();
@@ -219,8 +197,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             //Set Firewall for Jalnelin/net Server via executable name
             Process cmdNetSh_1 = new Process();
             cmdNetSh_1.StartInfo.FileName = @"C:\Windows\System32\netsh.exe";
-            // baseinstall here is whatever ReadPath last loaded. Quotes are removed from the path
-            // so they cannot break the quotes around program=.
             cmdNetSh_1.StartInfo.Arguments = "advfirewall firewall add rule name=" + '"' + "DS2010" + '"' + " dir=in action=allow protocol=TCP program=" + '"' + Path.Combine(baseinstall, @"Jalnelinnet Server\CTServer.exe").Replace("\"", "") + '"';
             cmdNetSh_1.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             cmdNetSh_1.Start();
@@ -252,7 +228,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             // Register ISAPI DLLs for early versions
             ReadPath();
             IISConfig cfg = new IISConfig();
-            // Must match the /scripts physical path created in step 5.
             cfg.configISAPICGI("Jalnelin/net Server", @"C:\inetpub\wwwroot\scripts\httpsrvr.dll");
             cfg.configISAPICGI("Jalnelin/net Web", Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts\CTWebControl.dll"));
             cfg.configISAPICGI("Jalnelin/net Web", Path.Combine(baseinstall, @"Jalnelinnet Server\WebScripts\CTBatchOps.dll"));
@@ -264,17 +239,12 @@ namespace MimeMex { // Begin the MimeMex namespace
 
             // Enable ISAPI
             cfg.configISAPICGI("ISAPI-dll", @"c:\windows\system32\inetsrv\isapi.dll");
-            // Both the System32 and SysWOW64 copies are registered, so 64-bit and 32-bit worker
-            // processes are both covered.
             cfg.configISAPICGI("ISAPI-dll", @"c:\windows\sysWOW64\inetsrv\isapi.dll");
             System.Diagnostics.Trace.WriteLine("Enabled ISAPI");
 
             // Register Handler Mapping Scripts
             Process cmdHanlerMapping = new Process();
             cmdHanlerMapping.StartInfo.FileName = @"C:\Windows\System32\inetsrv\appcmd.exe";
-            // The site name is fixed as Default Web Site, so the /scripts application from step 5
-            // must exist under that site. Execute in the access policy is what allows the ISAPI
-            // DLLs to run.
             cmdHanlerMapping.StartInfo.Arguments = "set config " + '"' + "Default Web Site/scripts" + '"' + " -section:system.webServer/handlers /accessPolicy:Read,Script,Execute";
             cmdHanlerMapping.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             cmdHanlerMapping.Start();
@@ -303,8 +273,6 @@ namespace MimeMex { // Begin the MimeMex namespace
             System.Diagnostics.Trace.WriteLine("Run Control Panel for the first time.");
             Process ctpanel = new Process();
             ctpanel.StartInfo.FileName = Path.Combine(baseinstall, @"Jalnelinnet Server\SCPanel.exe");
-            // No window style is set, so the panel opens normally. The form does not wait for it
-            // to exit.
             ctpanel.StartInfo.Arguments = "BOOTSERVICESONLY";
             ctpanel.Start();
         }
@@ -325,8 +293,6 @@ namespace MimeMex { // Begin the MimeMex namespace
         /// <param name="e">Access to arguments pertaining to this event.</param>
         private void buttonInstallCTNet_Click(object sender, EventArgs e) {
             Process installer = new Process();
-            // WaitForExit below runs on the UI thread, so this form stops responding until the
-            // installer closes.
             installer.StartInfo.FileName = CTTypes.CTNettxtFilename;
             installer.Start();
             System.Diagnostics.Trace.WriteLine("In startsetup method process started Installer setup started");
@@ -350,7 +316,6 @@ namespace MimeMex { // Begin the MimeMex namespace
         /// <param name="sender">The object which raised the event.</param>
         /// <param name="e">Access to arguments pertaining to this event.</param>
         private void button_DataFolder_Click(object sender, EventArgs e) {
-            // Opens the shared data folder, not the userdata path read from the registry.
             Process.Start("explorer.exe", CTTypes.ComAppDataDir);
         }
 
@@ -360,8 +325,6 @@ namespace MimeMex { // Begin the MimeMex namespace
         /// <param name="sender">The object which raised the event.</param>
         /// <param name="e">Access to arguments pertaining to this event.</param>
         private void button_InstallFolder_Click(object sender, EventArgs e) {
-            // StartupPath is the folder this setup program runs from, which can differ from
-            // baseinstall.
             Process.Start("explorer.exe", Application.StartupPath);
         }
     } //End of the ManualMode class

@@ -141,8 +141,6 @@ namespace MimeMex.DO
 
 		public void installIIS()
 		{
-			// One semicolon-separated string of 35 features. The 35 in the progress formula must
-			// match this count.
 			string[] iisFeatures = { "IIS-WebServerRole;IIS-WebServer;IIS-CommonHttpFeatures;IIS-StaticContent;IIS-DefaultDocument;IIS-DirectoryBrowsing;IIS-HttpErrors;IIS-HttpRedirect;IIS-ApplicationDevelopment;IIS-ASPNET;IIS-NetFxExtensibility;IIS-ISAPIExtensions;IIS-ISAPIFilter;IIS-ServerSideIncludes;IIS-HealthAndDiagnostics;IIS-HttpLogging;IIS-RequestMonitor;IIS-HttpTracing;IIS-Security;IIS-BasicAuthentication;IIS-WindowsAuthentication;IIS-IPSecurity;IIS-URLAuthorization;IIS-RequestFiltering;IIS-Performance;IIS-HttpCompressionStatic;IIS-HttpCompressionDynamic;IIS-WebServerManagementTools;IIS-ManagementConsole;IIS-ManagementScriptingTools;IIS-ManagementService;WAS-WindowsActivationService;WAS-ProcessModel;WAS-NetFxEnvironment;WAS-ConfigurationAPI;"};
 
 			ProcessClass ipc = new ProcessClass();
@@ -151,17 +149,12 @@ namespace MimeMex.DO
 			while (true)
 			{
 				int rc = str.IndexOf(';');
-				// The list ends with ';', so the last feature is still handled. After it, str is
-				// empty, IndexOf returns -1 and the loop stops. An empty entry (";;") also stops
-				// the loop early, because then rc is 0.
 				if (rc <= 0)
 					break;
 				String feature = str.Substring(0, rc);
 				str = str.Substring(rc + 1);
 				try
 				{
-					// Each feature is enabled by its own dism call. A failure is logged and the
-					// loop moves on to the next feature.
 					ipc.RunProcess("dism.exe", "/online /enable-feature /featurename:"+feature);
 					count = count + 1;
 
@@ -180,8 +173,6 @@ namespace MimeMex.DO
 		public void CreateAppPool() {
 			try {
 				Microsoft.Web.Administration.ServerManager serverManager = new Microsoft.Web.Administration.ServerManager();
-				// Add throws if a pool with this name already exists. That exception is only
-				// logged, so a second run leaves the existing pool's settings as they are.
 				Microsoft.Web.Administration.ApplicationPool appPool = serverManager.ApplicationPools.Add("CTNetAppPool");
 				appPool.AutoStart = true;
 				appPool.Cpu.Action = Microsoft.Web.Administration.ProcessorAction.KillW3wp;
@@ -207,8 +198,6 @@ namespace MimeMex.DO
 				addContent["path"] = dllpath;
 				addContent["allowed"] = true;
 				addContent["description"] = dllname;
-				// Adding an entry whose path is already listed throws. The catch below treats that
-				// as "already set".
 				isapiCGIRestrictionCollection.Add(addContent);
 
 				serverManager.CommitChanges();
@@ -225,7 +214,6 @@ namespace MimeMex.DO
 				Process startsvc = new Process();
 				startsvc.StartInfo.FileName = "iisreset.exe";
 				startsvc.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-				// This does not wait for iisreset to finish. Any start failure is ignored.
 				startsvc.Start();
 			}
 			catch
